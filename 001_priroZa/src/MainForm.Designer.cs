@@ -116,6 +116,7 @@ namespace priroZa
             this.Name = "MainForm";
             this.Text = "SAP";
             this.Load += new System.EventHandler(this.MainForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

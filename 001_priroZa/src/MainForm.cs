@@ -45,7 +45,7 @@ namespace priroZa
                 _logDir = Properties.Resources.LogDir + @"\" + "GALMELOR";
 
                 //创建WCF宿主机
-                _sapWcfHost = new ServiceHost(typeof(SapWcfService));
+                _sapWcfHost = new ServiceHost(typeof(WCF.SapWcfService));
 
                 // A separate try so that a failed share sign-on is only logged; the WCF host has
                 // already been created, and the thread list below is still set up so MainForm_Load
