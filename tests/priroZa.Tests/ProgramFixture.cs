@@ -92,7 +92,7 @@ namespace priroZa.Tests
 
         public void Dispose()
         {
-            if (_uiThread.IsAlive)
+            if (!Form.IsDisposed)
                 Form.Invoke(new Action(Form.Close));
             _wmsHost.Close();
         }
