@@ -41,11 +41,13 @@ namespace priroZa.Tests
         }
 
         [Fact]
-        public void Sign_on_failure_is_only_logged()
+        public void Sign_on_succeeds_with_the_share_and_a_failure_is_only_logged()
         {
             string logDir = new ResourceManager("priroZa.Properties.Resources", typeof(MainForm).Assembly).GetString("LogDir");
             Func<int> logged = () => Directory.Exists(logDir) ? Directory.GetFiles(logDir).Sum(f => File.ReadAllText(f).Split(new[] { "已链接： " }, StringSplitOptions.None).Length - 1) : 0;
             int before = logged();
+            new MainForm().Dispose();
+            Assert.Equal(before, logged());
             Directory.Move(_program.SapDir, _program.SapDir + ".away");
             try
             {

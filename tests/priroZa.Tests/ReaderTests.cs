@@ -24,9 +24,9 @@ namespace priroZa.Tests
             return string.Join("\t", new[] { i.ToString(), "A", "1000", "MAT" + i, "Bolt", "螺栓" + i, "PC" }.Concat(Enumerable.Repeat("", 15)).Concat(new[] { "1.250", "KG", "P100", "M" }));
         }
 
-        private static string PickLine(string rspos, string matnr)
+        private static string PickLine(string rspos, string matnr, string orderQuantity)
         {
-            return string.Join("\t", "0012345678", rspos, "", "X", "", "", matnr, "1000", "R001", "PVB1", "", "20261215", "12.000", "PC", "", "0", "000100200300", "A5E09999999", "261", "", "0010045678", "000010", "5");
+            return string.Join("\t", "0012345678", rspos, "", "X", "", "", matnr, "1000", "R001", "PVB1", "", "20261215", "12.000", "PC", "", "0", "000100200300", "A5E09999999", "261", "", "0010045678", "000010", orderQuantity);
         }
 
         private static string StockLine(string matnr)
@@ -56,7 +56,7 @@ namespace priroZa.Tests
         [Fact]
         public void Pick_list_becomes_one_sale_order_whose_children_have_a_material()
         {
-            _program.Drop("PPO_1.txt", PickLine("0001", ""), PickLine("0002", "A5E00012345"), PickLine("0003", "A5E00067890"));
+            _program.Drop("PPO_1.txt", PickLine("0001", "", "5"), PickLine("0002", "A5E00012345", "7"), PickLine("0003", "A5E00067890", "7"));
             var sale = _program.Wms.Wait<SaleOrder>(1).Single();
             Assert.Equal("000100200300", sale.orderNumber);
             Assert.Equal("0012345678", sale.ReservationNumber);

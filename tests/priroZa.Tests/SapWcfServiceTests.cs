@@ -62,8 +62,8 @@ namespace priroZa.Tests
             Assert.NotEqual("", ReceiveGoods("4507524081", "00010", 10m));
             Assert.Equal("", _msg);
 
-            Assert.Equal("", ReceiveGoods("4507524081", "00030", 10m));
-            Assert.Equal("采购单4507524081没有行项目00030", _msg);
+            Assert.Equal("", ReceiveGoods("4500000000", "00010", 10m));
+            Assert.Equal("采购单4500000000没有行项目00010", _msg);
 
             Assert.Equal("", _service.ConfirmGR(new List<GRMaterialEntity>(), out _msg));
             Assert.Equal("确认物料数量不能为0", _msg);
