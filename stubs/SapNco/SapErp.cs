@@ -57,7 +57,7 @@ namespace SAP.Middleware.Connector
 
         private void PoGetDetail(IRfcFunction f)
         {
-            XElement order = _data.Elements("order").FirstOrDefault(o => (string)o.Attribute("PO_NUMBER") == Convert.ToString(f.GetValue("PURCHASEORDER")));
+            XElement order = Order(Convert.ToString(f.GetValue("PURCHASEORDER")));
             // 未找到的订单：抬头为空
             if (order == null)
                 return;
@@ -69,44 +69,33 @@ namespace SAP.Middleware.Connector
 
         private void PoGoodsReceipt(IRfcFunction f)
         {
-            string reason = null;
-            IRfcTable rows = f.GetTable("LT_GOODSMVT_ITEM");
-            foreach (IRfcStructure row in rows)
+            string reason = FirstReason(f.GetTable("LT_GOODSMVT_ITEM"), "没有收货行", row =>
             {
-                string ebeln = Convert.ToString(row.GetValue("EBELN"));
-                string ebelp = Convert.ToString(row.GetValue("EBELP"));
-                bool known = _data.Elements("order").Where(o => (string)o.Attribute("PO_NUMBER") == ebeln)
-                    .Elements("item").Any(i => ((string)i.Attribute("PO_ITEM")).TrimStart('0') == ebelp.TrimStart('0'));
-                if (!known)
-                    reason = string.Format("采购单{0}没有行项目{1}", ebeln, ebelp);
-                else if (Quantity(row, "MENGE") <= 0)
-                    reason = string.Format("采购单{0}行项目{1}的数量必须大于0", ebeln, ebelp);
-                if (reason != null)
-                    break;
-            }
-            if (!rows.Any())
-                reason = "没有收货行";
+                string ebeln = Text(row, "EBELN");
+                string ebelp = Text(row, "EBELP");
+                XElement order = Order(ebeln);
+                if (order == null || !order.Elements("item").Any(i => ((string)i.Attribute("PO_ITEM")).TrimStart('0') == ebelp.TrimStart('0')))
+                    return string.Format("采购单{0}没有行项目{1}", ebeln, ebelp);
+                if (Quantity(row, "MENGE") <= 0)
+                    return string.Format("采购单{0}行项目{1}的数量必须大于0", ebeln, ebelp);
+                return null;
+            });
             Answer(f, "MATERIALDOCUMENT", "ET_RETURN", reason);
         }
 
         private void PostMovement(IRfcFunction f, bool transfer)
         {
-            string reason = null;
-            IRfcTable rows = f.GetTable("T_MSEG");
-            foreach (IRfcStructure row in rows)
+            string reason = FirstReason(f.GetTable("T_MSEG"), "没有物料行", row =>
             {
-                string matnr = Convert.ToString(row.GetValue("MATNR"));
-                if (matnr == "" || Convert.ToString(row.GetValue("WERKS")) == "")
-                    reason = "物料号和工厂不能为空";
-                else if (Quantity(row, "ERFMG") <= 0)
-                    reason = string.Format("物料{0}的数量必须大于0", matnr);
-                else if (transfer && (Convert.ToString(row.GetValue("LGORT")) == "" || Convert.ToString(row.GetValue("UMLGO")) == ""))
-                    reason = string.Format("物料{0}的转出和转入库位不能为空", matnr);
-                if (reason != null)
-                    break;
-            }
-            if (!rows.Any())
-                reason = "没有物料行";
+                string matnr = Text(row, "MATNR");
+                if (matnr == "" || Text(row, "WERKS") == "")
+                    return "物料号和工厂不能为空";
+                if (Quantity(row, "ERFMG") <= 0)
+                    return string.Format("物料{0}的数量必须大于0", matnr);
+                if (transfer && (Text(row, "LGORT") == "" || Text(row, "UMLGO") == ""))
+                    return string.Format("物料{0}的转出和转入库位不能为空", matnr);
+                return null;
+            });
             string document = Answer(f, "MBLNR", "RETURN", reason);
             f.SetValue("MJAHR", document == "" ? "" : DateTime.Now.Year.ToString());
         }
@@ -140,6 +129,24 @@ namespace SAP.Middleware.Connector
             ret.Append();
             ret.CurrentRow.SetValue("MESSAGE", reason ?? "Success");
             return document;
+        }
+
+        private XElement Order(string number)
+        {
+            return _data.Elements("order").FirstOrDefault(o => (string)o.Attribute("PO_NUMBER") == number);
+        }
+
+        /// <summary>
+        /// 第一行不能过账的原因；没有行时为emptyReason，都可过账时为null
+        /// </summary>
+        private static string FirstReason(IRfcTable rows, string emptyReason, Func<IRfcStructure, string> check)
+        {
+            return rows.Any() ? rows.Select(check).FirstOrDefault(reason => reason != null) : emptyReason;
+        }
+
+        private static string Text(IRfcStructure row, string name)
+        {
+            return Convert.ToString(row.GetValue(name));
         }
 
         private static decimal Quantity(IRfcStructure row, string name)
