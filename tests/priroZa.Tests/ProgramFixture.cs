@@ -56,7 +56,6 @@ namespace priroZa.Tests
         public readonly WmsRecorder Wms = new WmsRecorder();
         public MainForm Form;
         private readonly ServiceHost _wmsHost;
-        private readonly Thread _uiThread;
 
         public ProgramFixture()
         {
@@ -65,13 +64,13 @@ namespace priroZa.Tests
             _wmsHost.AddServiceEndpoint(typeof(IsapWcf), new BasicHttpBinding(), CacheEntity.WmsWcfServiceClient.Endpoint.Address.Uri);
             _wmsHost.Open();
             var loaded = new ManualResetEvent(false);
-            _uiThread = new Thread(() =>
+            var uiThread = new Thread(() =>
             {
                 Form = new MainForm();
                 Form.Load += (s, e) => loaded.Set();
                 Application.Run(Form);
             });
-            _uiThread.Start();
+            uiThread.Start();
             loaded.WaitOne(TimeSpan.FromSeconds(60));
         }
 
