@@ -55,11 +55,15 @@ namespace priroZa.Tests
         public readonly string SapDir = ConfigurationManager.AppSettings["SapDir"];
         public readonly WmsRecorder Wms = new WmsRecorder();
         public MainForm Form;
+        public readonly List<object> FirstPushes;
         private readonly ServiceHost _wmsHost;
 
         public ProgramFixture()
         {
             Directory.CreateDirectory(SapDir);
+            // 启动前已在共享目录中等待的两类文件，读取线程的第一次推送同时发生
+            Drop("MATMAS_backlog.txt", ReaderTests.Material(1));
+            Drop("WMS_STOCK_backlog.txt", ReaderTests.StockLine("A5E00012345"));
             _wmsHost = new ServiceHost(Wms);
             _wmsHost.AddServiceEndpoint(typeof(IsapWcf), new BasicHttpBinding(), CacheEntity.WmsWcfServiceClient.Endpoint.Address.Uri);
             _wmsHost.Open();
@@ -72,6 +76,7 @@ namespace priroZa.Tests
             });
             uiThread.Start();
             loaded.WaitOne(TimeSpan.FromSeconds(60));
+            FirstPushes = Wms.Wait<object>(2);
         }
 
         public static T Member<T>(object o, string name)

@@ -19,7 +19,7 @@ namespace priroZa.Tests
             lock (program.Wms.Calls) program.Wms.Calls.Clear();
         }
 
-        private static string Material(int i)
+        internal static string Material(int i)
         {
             return string.Join("\t", new[] { i.ToString(), "A", "1000", "MAT" + i, "Bolt", "螺栓" + i, "PC" }.Concat(Enumerable.Repeat("", 15)).Concat(new[] { "1.250", "KG", "P100", "M" }));
         }
@@ -29,9 +29,16 @@ namespace priroZa.Tests
             return string.Join("\t", "0012345678", rspos, "", "X", "", "", matnr, "1000", "R001", "PVB1", "", "20261215", "12.000", "PC", "", "0", "000100200300", "A5E09999999", "261", "", "0010045678", "000010", orderQuantity);
         }
 
-        private static string StockLine(string matnr)
+        internal static string StockLine(string matnr)
         {
             return string.Join("\t", matnr, "螺栓", "", "M01", "0.85", "1", "PC", "1000", "R001", "E", "", "0010045678", "000010", "120", "0", "0", "0", "0", "0", "120.000");
+        }
+
+        [Fact]
+        public void Files_waiting_at_start_all_reach_the_wms()
+        {
+            Assert.Equal("MAT1", _program.FirstPushes.OfType<Material[]>().Single().Single().materialCode);
+            Assert.Equal("A5E00012345", _program.FirstPushes.OfType<ProductStock[]>().Single().Single().materialCode);
         }
 
         [Fact]

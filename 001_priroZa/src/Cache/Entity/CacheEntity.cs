@@ -45,10 +45,12 @@ namespace priroZa.Cache.Entity
                     lock (_wmsWcfServiceClientLock)
                     {
                         // Same double check as for the ERP client; only one service client is ever
-                        // assigned.
+                        // assigned, and only once it is open, so no thread calls it while it opens.
                         if (wmsWcfServiceClient == null)
                         {
-                            wmsWcfServiceClient = new IsapWcfClient();
+                            IsapWcfClient client = new IsapWcfClient();
+                            client.Open();
+                            wmsWcfServiceClient = client;
                         }
                     }
                 }
