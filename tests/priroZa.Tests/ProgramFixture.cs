@@ -64,6 +64,8 @@ namespace priroZa.Tests
             // 启动前已在共享目录中等待的两类文件，读取线程的第一次推送同时发生
             Drop("MATMAS_backlog.txt", ReaderTests.Material(1));
             Drop("WMS_STOCK_backlog.txt", ReaderTests.StockLine("A5E00012345"));
+            // Mono首次读取配置节时不加锁，两个线程同时首次序列化会失败（.NET Framework没有此问题），先读一次
+            ConfigurationManager.GetSection("system.runtime.serialization/dataContractSerializer");
             _wmsHost = new ServiceHost(Wms);
             _wmsHost.AddServiceEndpoint(typeof(IsapWcf), new BasicHttpBinding(), CacheEntity.WmsWcfServiceClient.Endpoint.Address.Uri);
             _wmsHost.Open();
