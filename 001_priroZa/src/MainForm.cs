@@ -162,8 +162,10 @@ namespace priroZa
         /// <param name="e"></param>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            //终止WCF宿主机
-            if (_sapWcfHost != null)
+            //终止WCF宿主机；打开失败的宿主机处于Faulted状态，Close会抛出异常，只能中止
+            if (_sapWcfHost != null && _sapWcfHost.State == CommunicationState.Faulted)
+                _sapWcfHost.Abort();
+            else if (_sapWcfHost != null)
                 _sapWcfHost.Close();
         }
         /// <summary>
@@ -183,7 +185,7 @@ namespace priroZa
 
             };
             //共享文件路径
-            String PATH = System.Configuration.ConfigurationManager.AppSettings["SapDir"].ToString();
+            String PATH = System.Configuration.ConfigurationManager.AppSettings["SapDir"];
 
             // This loop never ends; it ends only when the process ends.
             while (true)
