@@ -44,11 +44,13 @@ namespace priroZa.Tests
         [Fact]
         public void Material_file_reaches_the_wms_in_batches_of_100_and_is_deleted()
         {
-            _program.Drop("MATMAS_250.txt", Enumerable.Range(0, 250).Select(Material).ToArray());
+            // 最后一行的重量列为空
+            _program.Drop("MATMAS_250.txt", Enumerable.Range(0, 250).Select(i => i < 249 ? Material(i) : Material(i).Replace("\t1.250\t", "\t\t")).ToArray());
             var calls = _program.Wms.Wait<Material[]>(3);
             Assert.Equal(new[] { 100, 100, 50 }, calls.Select(c => c.Length));
             Assert.Equal("MAT249", calls[2][49].materialCode);
             Assert.Equal(1.250m, calls[0][0].weight);
+            Assert.Equal(0m, calls[2][49].weight);
             Assert.False(File.Exists(Path.Combine(_program.SapDir, "MATMAS_250.txt")));
         }
 

@@ -322,7 +322,7 @@ namespace priroZa.IDOC.Entity
                 materialName = MAKTX_ZH,
                 purchaseUnit = MEINS,
                 stockUnit = MEINS,
-                weight = decimal.Parse(BRGEW),
+                weight = string.IsNullOrEmpty(BRGEW) ? 0.0m : decimal.Parse(BRGEW),
                 Category = LVORM,
                 creator = "SAP"
 
