@@ -228,10 +228,6 @@ namespace priroZa
                                                     tempLine = sr.ReadLine();
                                                 }
                                             }
-                                            // The file is deleted before anything is pushed. If a
-                                            // push below fails, the exception is caught and
-                                            // logged, and the file is not read again.
-                                            File.Delete(file);
                                             #endregion
                                             #region 分批次推送
                                             // Number of batches is ceil(count / 100). Example: 250
@@ -254,6 +250,10 @@ namespace priroZa
                                                 CacheEntity.WmsWcfServiceClient.addMaterial(_ml.ToArray());
                                             }
                                             #endregion
+                                            // The file is deleted only once every batch is pushed. If a
+                                            // push fails, the exception is caught and logged, and the
+                                            // whole file is read and pushed again on a later pass.
+                                            File.Delete(file);
                                         }
                                         break;
                                     case 1://销售订单
@@ -269,7 +269,6 @@ namespace priroZa
                                                     tempLine = sr.ReadLine();
                                                 }
                                             }
-                                            File.Delete(file);
                                             #endregion
                                             // The whole file becomes one sale order. The first
                                             // line supplies the order header; every line with a
@@ -290,6 +289,7 @@ namespace priroZa
                                                 tempSaleOrder.saleChild = _so.ToArray();
                                                 CacheEntity.WmsWcfServiceClient.pickList(tempSaleOrder);
                                             }
+                                            File.Delete(file);
                                         }
                                         break;
                                     case 2:
@@ -310,9 +310,6 @@ namespace priroZa
                                                     tempLine = sr.ReadLine();
                                                 }
                                             }
-                                            // As with materials, the file is gone before the stock
-                                            // batches are sent.
-                                            File.Delete(file);
                                             #endregion
                                             #region 分批次推送
                                             for (Int32 i = 0; i < Math.Ceiling(_ls.Count / _qty); i++)
@@ -330,6 +327,9 @@ namespace priroZa
                                                 CacheEntity.WmsWcfServiceClient.takeStock(_ps.ToArray());
                                             }
                                             #endregion
+                                            // As with materials, the file is deleted only after the
+                                            // stock batches are sent.
+                                            File.Delete(file);
                                         }
                                         break;
                                 }

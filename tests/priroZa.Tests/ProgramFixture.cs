@@ -21,6 +21,8 @@ namespace priroZa.Tests
     public class WmsRecorder : IsapWcf
     {
         public readonly List<object> Calls = new List<object>();
+        // 这些类型的下一次调用被拒绝一次，如同WMS暂时不可用
+        public readonly HashSet<Type> RefuseNext = new HashSet<Type>();
 
         public string addMaterial(Material[] materials) { return Record(materials); }
         public string pickList(SaleOrder sale) { return Record(sale); }
@@ -31,7 +33,11 @@ namespace priroZa.Tests
 
         private string Record(object call)
         {
-            lock (Calls) Calls.Add(call);
+            lock (Calls)
+            {
+                if (RefuseNext.Remove(call.GetType())) throw new FaultException("WMS暂时不可用");
+                Calls.Add(call);
+            }
             return "1";
         }
 
@@ -94,6 +100,16 @@ namespace priroZa.Tests
             string temp = Path.GetTempFileName();
             File.WriteAllLines(temp, lines);
             File.Move(temp, Path.Combine(SapDir, name));
+        }
+
+        /// <summary>
+        /// 文件在推送之后才删除，等它从共享目录消失
+        /// </summary>
+        public bool Deleted(string name)
+        {
+            string path = Path.Combine(SapDir, name);
+            for (int i = 0; i < 50 && File.Exists(path); i++) Thread.Sleep(100);
+            return !File.Exists(path);
         }
 
         public void Dispose()

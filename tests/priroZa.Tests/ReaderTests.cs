@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using priroZa.WmsWcfService;
 using Xunit;
@@ -51,7 +50,21 @@ namespace priroZa.Tests
             Assert.Equal("MAT249", calls[2][49].materialCode);
             Assert.Equal(1.250m, calls[0][0].weight);
             Assert.Equal(0m, calls[2][49].weight);
-            Assert.False(File.Exists(Path.Combine(_program.SapDir, "MATMAS_250.txt")));
+            Assert.True(_program.Deleted("MATMAS_250.txt"));
+        }
+
+        [Fact]
+        public void Files_whose_push_fails_stay_until_the_wms_takes_them()
+        {
+            lock (_program.Wms.Calls) _program.Wms.RefuseNext.UnionWith(new[] { typeof(Material[]), typeof(SaleOrder), typeof(ProductStock[]) });
+            _program.Drop("MATMAS_refused.txt", Material(1));
+            _program.Drop("PPO_refused.txt", PickLine("0001", "A5E00012345", "1"));
+            _program.Drop("WMS_STOCK_refused.txt", StockLine("A5E00012345"));
+            Assert.Equal("MAT1", _program.Wms.Wait<Material[]>(1).Single().Single().materialCode);
+            Assert.Equal("0012345678", _program.Wms.Wait<SaleOrder>(1).Single().ReservationNumber);
+            Assert.Equal("A5E00012345", _program.Wms.Wait<ProductStock[]>(1).Single().Single().materialCode);
+            Assert.Empty(_program.Wms.RefuseNext);
+            Assert.True(new[] { "MATMAS_refused.txt", "PPO_refused.txt", "WMS_STOCK_refused.txt" }.All(_program.Deleted));
         }
 
         [Fact]
