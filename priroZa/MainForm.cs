@@ -15,6 +15,7 @@ using System.Configuration;
 using priroZa.WmsWcfService;
 using UtilDll.UTIL;
 using priroZa.IDOC.Entity;
+using priroZa.IDOC.EnumType;
 using priroZa.WCF;
 using priroZa.Cache.Entity;
 
@@ -73,10 +74,9 @@ namespace priroZa
                     // Each argument is quoted so that paths, users or passwords containing spaces
                     // stay as one argument to "net use".
                     p.StandardInput.WriteLine(String.Format("net use {0} {1} /user:{2}", QuoteArgument(PATH), QuoteArgument(Pass), QuoteArgument(User)));
-                    var tt = "net use " + QuoteArgument(PATH) + " ";
                     // A second "net use" on the same path with no credentials, run after the
                     // sign-on line.
-                    p.StandardInput.WriteLine(tt);
+                    p.StandardInput.WriteLine("net use " + QuoteArgument(PATH) + " ");
                     p.StandardInput.WriteLine("exit");
                     // Polls once a second until cmd.exe has run "exit"; the loop has no upper time
                     // limit.
@@ -179,9 +179,9 @@ namespace priroZa
             Int32 type = (Int32)obj;
             Dictionary<Int32, String> dic = new Dictionary<int, string>()
             {
-                {0,"MATMAS"},
-                {1,"PPO"},
-                {2,"WMS_STOCK"},
+                {(Int32)EDocType.物料,"MATMAS"},
+                {(Int32)EDocType.出库单,"PPO"},
+                {(Int32)EDocType.对账单,"WMS_STOCK"},
 
             };
             //共享文件路径
@@ -213,7 +213,7 @@ namespace priroZa
                                 #endregion
                                 switch (type)
                                 {
-                                    case 0://物料主数据
+                                    case (Int32)EDocType.物料://物料主数据
                                         {
                                             List<priroZa.IDOC.Entity.Material> _ls = new List<priroZa.IDOC.Entity.Material>();
                                             #region
@@ -256,7 +256,7 @@ namespace priroZa
                                             File.Delete(file);
                                         }
                                         break;
-                                    case 1://销售订单
+                                    case (Int32)EDocType.出库单://销售订单
                                         {
                                             List<PickList> _ls = new List<PickList>();
                                             #region
@@ -292,7 +292,7 @@ namespace priroZa
                                             File.Delete(file);
                                         }
                                         break;
-                                    case 2:
+                                    case (Int32)EDocType.对账单:
                                         {
                                             List<Stock> _ls = new List<Stock>();
                                             #region
@@ -352,7 +352,7 @@ namespace priroZa
                 catch (System.Exception ex)
                 {
                     #region 日志记录
-                    LogTextHelper.WriteLog(Properties.Resources.LogDir, ToString(), "readFile", ex.Message); ;
+                    LogTextHelper.WriteLog(Properties.Resources.LogDir, ToString(), "readFile", ex.Message);
                     #endregion
                 }
                 finally
