@@ -183,7 +183,7 @@ namespace priroZa.IDOC.Entity
             // A whole-number quantity is replaced by its integer-cast value, which drops trailing
             // decimal zeros. Example: 5.000 becomes 5, while 2.5 stays 2.5. A quantity outside the
             // Int32 range throws OverflowException from the cast.
-            this.ERFMG = (Decimal)(Int32)ERFMG < ERFMG ? ERFMG : (Decimal)(Int32)ERFMG;
+            this.ERFMG = (Int32)ERFMG < ERFMG ? ERFMG : (Int32)ERFMG;
         }
 
         public override string ToString()

@@ -87,7 +87,7 @@ namespace priroZa.IDOC.Entity
 
             // Same normalisation as in GIMaterial: 10.00 becomes 10, and 3.5 stays 3.5. Values
             // beyond Int32 throw on the cast.
-            MENGE = (Decimal)(Int32)MENGE < MENGE ? MENGE : (Decimal)(Int32)MENGE;
+            MENGE = (Int32)MENGE < MENGE ? MENGE : (Int32)MENGE;
         }
 
         public override string ToString()

@@ -318,8 +318,7 @@ namespace priroZa.PARAM.Entity
         {
             // applyDate is stored as text in yyyy-MM-dd form, taken from the local clock at
             // construction. For example, 5 March becomes the month and day part "-03-05".
-            DateTime dt = DateTime.Now;
-            this.applyDate = dt.ToString("yyyy-MM-dd");
+            this.applyDate = DateTime.Now.ToString("yyyy-MM-dd");
 
             this.statusText = "未知";
             this.consignorCode = "未知";
