@@ -280,7 +280,7 @@ namespace priroZa.CLIENT.Entity
                 //取出输出参数                
                 string materialDoc = tRfcFunction.GetValue("MBLNR").ToString();
                 // The document year is only logged, never returned.
-                string res = tRfcFunction.GetValue("MJAHR").ToString();
+                string materialDocYear = tRfcFunction.GetValue("MJAHR").ToString();
                 IRfcTable tbReturn = tRfcFunction.GetTable("RETURN");
                 foreach (IRfcStructure x in tbReturn)
                 {
@@ -294,7 +294,7 @@ namespace priroZa.CLIENT.Entity
                 }
                 else
                 {
-                    LogTextHelper.WriteLine(_logDir, "materialDoc={0}, res={1}", materialDoc, res);
+                    LogTextHelper.WriteLine(_logDir, "materialDoc={0}, res={1}", materialDoc, materialDocYear);
                 }
 
                 return materialDoc;
@@ -365,7 +365,7 @@ namespace priroZa.CLIENT.Entity
                 tRfcFunction.Invoke(_rfcDestination);
                 //取出输出参数                
                 string materialDoc = tRfcFunction.GetValue("MBLNR").ToString();
-                string res = tRfcFunction.GetValue("MJAHR").ToString();
+                string materialDocYear = tRfcFunction.GetValue("MJAHR").ToString();
                 IRfcTable tbReturn = tRfcFunction.GetTable("RETURN");
                 foreach (IRfcStructure x in tbReturn)
                 {
@@ -379,7 +379,7 @@ namespace priroZa.CLIENT.Entity
                 }
                 else
                 {
-                    LogTextHelper.WriteLine(_logDir, "materialDoc={0}, res={1}", materialDoc, res);
+                    LogTextHelper.WriteLine(_logDir, "materialDoc={0}, res={1}", materialDoc, materialDocYear);
                 }
 
                 return materialDoc;

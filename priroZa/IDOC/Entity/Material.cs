@@ -276,11 +276,11 @@ namespace priroZa.IDOC.Entity
             // The separator is the single tab character (byte 0x09). Every tab splits a field, so
             // empty fields keep their positions. The field order below must match the column order
             // of the interface line exactly.
-            string sregex = Encoding.UTF8.GetString(new byte[] { 0x09 });
+            string TabCode = Encoding.UTF8.GetString(new byte[] { 0x09 });
             // Lines with fewer than 26 fields throw IndexOutOfRangeException in the assignments
             // below, and any fields after the 26th are ignored. A null line throws
             // NullReferenceException.
-            string[] x = line.Split(sregex.ToCharArray());
+            string[] x = line.Split(TabCode.ToCharArray());
             RN = x[0];
             LVORM = x[1];
             WERKS = x[2];
@@ -818,8 +818,8 @@ namespace priroZa.IDOC.Entity
         {
             // Tab-separated in the same way as Material. Fields 0 to 21 are required, and a line
             // with fewer than 22 fields throws IndexOutOfRangeException.
-            string sregex = Encoding.UTF8.GetString(new byte[] { 0x09 });
-            string[] x = line.Split(sregex.ToCharArray());
+            string TabCode = Encoding.UTF8.GetString(new byte[] { 0x09 });
+            string[] x = line.Split(TabCode.ToCharArray());
             RSNUM = x[0];
             RSPOS = x[1];
             XLOEK = x[2];
